@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -73,6 +74,49 @@ namespace Ixlelin.Tests
             oAction.Process();
             oAction.Render(new HtmlTextWriter(oPage));
             return oPage.ToString();
+        }
+
+        /// <summary>
+        /// Presses the iNth button of that caption on the page, as a browser posts the form: each
+        /// field's value, changed by cFields (name=value&amp;...), to the button's address.
+        /// </summary>
+        public static String Press(String cPage, String cButton, String cFields = "", Int32 iNth = 0)
+        {
+            NameValueCollection oForm = new NameValueCollection();
+            foreach (Match oInput in Regex.Matches(cPage, "<input type=\"(\\w+)\" name=\"([^\"]*)\" value=\"([^\"]*)\"([^>]*)>"))
+            {
+                if (oInput.Groups[1].Value != "checkbox" || oInput.Groups[4].Value.Contains("checked"))
+                {
+                    oForm[oInput.Groups[2].Value] = HttpUtility.HtmlDecode(oInput.Groups[3].Value);
+                }
+            }
+            foreach (Match oArea in Regex.Matches(cPage, "<textarea name=\"([^\"]*)\"[^>]*>(.*?)</textarea>"))
+            {
+                oForm[oArea.Groups[1].Value] = HttpUtility.HtmlDecode(oArea.Groups[2].Value);
+            }
+            foreach (Match oSelect in Regex.Matches(cPage, "<select name=\"([^\"]*)\">(.*?)</select>"))
+            {
+                Match oOption = Regex.Match(oSelect.Groups[2].Value, "value=\"([^\"]*)\" selected");
+                oForm[oSelect.Groups[1].Value] = HttpUtility.HtmlDecode(oOption.Success ? oOption.Groups[1].Value
+                    : Regex.Match(oSelect.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            }
+            Match oButton = Regex.Matches(cPage, "<button type=\"submit\" formaction=\"\\?([^\"]*)\"(?: name=\"([^\"]*)\" value=\"([^\"]*)\")?>"
+                + Regex.Escape(HttpUtility.HtmlEncode(cButton)) + "</button>")[iNth];
+            if (oButton.Groups[2].Success)
+            {
+                oForm[oButton.Groups[2].Value] = oButton.Groups[3].Value;
+            }
+            NameValueCollection oFields = HttpUtility.ParseQueryString(cFields);
+            foreach (String cName in oFields.AllKeys)
+            {
+                oForm[cName] = oFields[cName];
+            }
+            String cQuery = HttpUtility.HtmlDecode(oButton.Groups[1].Value);
+            foreach (String cName in oForm.AllKeys)
+            {
+                cQuery += "&" + HttpUtility.UrlEncode(cName) + "=" + HttpUtility.UrlEncode(oForm[cName]);
+            }
+            return Page(cQuery);
         }
 
         public static String Value(String cPage, String cName)

@@ -102,9 +102,9 @@ namespace Ixlelin.UserPanel
                     _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = "VEN_CODE";
 
                     _UID02113AV.ZZPanels["UID02113A", "lookup"] = _UID02113AV.ZZLookup;
-                    // The column slot receives the lookup text, not "VEN_CODE", so ACTIVETAB
-                    // restores the lookup text as the web option.
-                    _UID02113AV.ZZPanels["UID02113A", "column"] = _UID02113AV.ZZLookup;
+                    // The column slot receives "VEN_CODE", the column this lookup searched, so
+                    // ACTIVETAB restores it as the web option.
+                    _UID02113AV.ZZPanels["UID02113A", "column"] = "VEN_CODE";
                 }
             }
             else if (cDefined_Code == "PICKUP")

@@ -77,12 +77,14 @@ namespace Ixlelin.Tests
         }
 
         /// <summary>
-        /// Presses the iNth button of that caption on the page, as a browser posts the form: each
-        /// field's value, changed by cFields (name=value&amp;...), to the button's address.
+        /// Presses the iNth button of that caption on the page, as a browser posts the form: the
+        /// button's event and each field's value, changed by cFields (name=value&amp;...).
         /// </summary>
         public static String Press(String cPage, String cButton, String cFields = "", Int32 iNth = 0)
         {
-            NameValueCollection oForm = new NameValueCollection();
+            Match oButton = Regex.Matches(cPage, "<button type=\"submit\" formaction=\"\\?([^\"]*)\"(?: name=\"([^\"]*)\" value=\"([^\"]*)\")?>"
+                + Regex.Escape(HttpUtility.HtmlEncode(cButton)) + "</button>")[iNth];
+            NameValueCollection oForm = HttpUtility.ParseQueryString(HttpUtility.HtmlDecode(oButton.Groups[1].Value));
             foreach (Match oInput in Regex.Matches(cPage, "<input type=\"(\\w+)\" name=\"([^\"]*)\" value=\"([^\"]*)\"([^>]*)>"))
             {
                 if (oInput.Groups[1].Value != "checkbox" || oInput.Groups[4].Value.Contains("checked"))
@@ -100,8 +102,6 @@ namespace Ixlelin.Tests
                 oForm[oSelect.Groups[1].Value] = HttpUtility.HtmlDecode(oOption.Success ? oOption.Groups[1].Value
                     : Regex.Match(oSelect.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value);
             }
-            Match oButton = Regex.Matches(cPage, "<button type=\"submit\" formaction=\"\\?([^\"]*)\"(?: name=\"([^\"]*)\" value=\"([^\"]*)\")?>"
-                + Regex.Escape(HttpUtility.HtmlEncode(cButton)) + "</button>")[iNth];
             if (oButton.Groups[2].Success)
             {
                 oForm[oButton.Groups[2].Value] = oButton.Groups[3].Value;
@@ -111,12 +111,12 @@ namespace Ixlelin.Tests
             {
                 oForm[cName] = oFields[cName];
             }
-            String cQuery = HttpUtility.HtmlDecode(oButton.Groups[1].Value);
+            String cQuery = "";
             foreach (String cName in oForm.AllKeys)
             {
                 cQuery += "&" + HttpUtility.UrlEncode(cName) + "=" + HttpUtility.UrlEncode(oForm[cName]);
             }
-            return Page(cQuery);
+            return Page(cQuery.TrimStart('&'));
         }
 
         public static String Value(String cPage, String cName)

@@ -43,10 +43,10 @@ namespace Ixlelin.Framework.UI
             Input(objTextWriter, "text", Text, bEditable);
         }
 
-        protected void Input(HtmlTextWriter objTextWriter, String cType, String cValue, Boolean bEditable)
+        protected void Input(HtmlTextWriter objTextWriter, String cType, String cValue, Boolean bEditable, String cAttributes = "")
         {
             objTextWriter.Write("<input type=\"" + cType + "\" name=\"" + Encode(Name) + "\" value=\"" + Encode(cValue) + "\""
-                + (Length > 0 ? " size=\"" + Length + "\"" : "") + (bEditable ? "" : " readonly") + ">");
+                + (Length > 0 ? " size=\"" + Length + "\"" : "") + cAttributes + (bEditable ? "" : " readonly") + ">");
         }
 
         protected static String Encode(String cText)

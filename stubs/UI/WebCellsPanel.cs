@@ -38,11 +38,6 @@ namespace Ixlelin.Framework.UI
             VIEW_STATUS = new VContexts();
         }
 
-        public Wxf Wxf
-        {
-            get { return _Wxf; }
-        }
-
         public void OnInit(HttpContext objHttpContext)
         {
             VIEW_STATUS["PAGE"] = objHttpContext.Request[Name + "_Page"];

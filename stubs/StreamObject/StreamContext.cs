@@ -256,7 +256,7 @@ namespace Dot.StreamObject
             oEntity.Verified = true;
         }
 
-        internal static Object FromDb(Object oValue, Type oType)
+        private static Object FromDb(Object oValue, Type oType)
         {
             Boolean bNull = oValue == null || oValue is DBNull;
             if (oType == typeof(DateTime))

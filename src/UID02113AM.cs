@@ -373,7 +373,7 @@ namespace Ixlelin.UserPanel
 
             Dot.StreamObject.QueryRows objQueryRows = new Dot.StreamObject.QueryRows(Trans);
             objQueryRows.CommandText = oZZQLite.SQLStatement;
-            objQueryRows.Top = 10;
+            objQueryRows.Top = oZZSQLStatement.Restrict;
             objQueryRows.Open();
             Wxf _Wxf = new Wxf();
             _Wxf.XDeclareStart();
@@ -720,6 +720,7 @@ namespace Ixlelin.UserPanel
             objRetrieveEntity = new CriteriaRetrieve(typeof(VENRTBMEntity));
             objCondition = objRetrieveEntity.NewCondition();
             objCondition.Equals("VEN_CODE", _Entity.VEN_CODE);
+            _DataPermission.TABLE_NAME="VENRTBM";
             _DataPermission.UpdateCondition(objCondition);
             Dot.StreamObject.EntityObject oEntity = Trans.RetrieveEntity(objRetrieveEntity);
             if (oEntity != null)

@@ -305,14 +305,15 @@ namespace Ixlelin.UserPanel
             }
             catch (Exception ex)
             {
+                _UID02113AV.Exceptions.Add(new LogisticException("UID02113A", "SystemError", ""));
                 ZZTrace.Error(ZFILE_NAME, ex);
                 try
                 {
                     Trans.RollBack();
                 }
-                catch (Exception)
+                catch (Exception ex_)
                 {
-
+                    ZZTrace.Error(ZFILE_NAME, ex_);
                 }
             }
             finally

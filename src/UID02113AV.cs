@@ -1019,6 +1019,8 @@ namespace Ixlelin.UserPanel
             objReportButton.Process();
 
             oWindow.AddToolBar(objWebBTNS);
+            oWindow.AddToolBar(objUserButton.XWebBTNS);
+            oWindow.AddToolBar(objReportButton.XWebBTNS);
 
 			//************************************************************
 

@@ -1,5 +1,5 @@
 -- Stand-in data for the start (stubs/): the signed-in block DEMO with every right on UID02113A,
--- the screen's captions and options, a few reference codes and suppliers.
+-- the screen's captions, options and print button, a few reference codes and suppliers.
 INSERT INTO ZZLIVE VALUES ('DEMO', 'DEMO', 'EN', 'HK', '', '', '', '', '', 50);
 INSERT INTO ZZRIGHT VALUES ('UID02113A', 'DEMO', 'ACCESS'), ('UID02113A', 'DEMO', 'ADDNEW'), ('UID02113A', 'DEMO', 'UPDATE'),
     ('UID02113A', 'DEMO', 'DELETE'), ('UID02113A', 'DEMO', 'SECURITY_CODE');
@@ -42,6 +42,7 @@ INSERT INTO ZZCAPTION VALUES
     ('UID02113A', 'lbl_XUID_CODE', 'Screen');
 INSERT INTO ZZOPTION VALUES ('OPT_VEN_STATUS', 'A', 'Active', 1), ('OPT_VEN_STATUS', 'H', 'On hold', 2),
     ('OPT_VEN_STATUS', 'I', 'Inactive', 3);
+INSERT INTO ZZBTNS VALUES ('ADVANCE', 'PRINT', 'Print', 'PRINT,UID02113A', 'VIEW', 1);
 INSERT INTO CTRYTBM VALUES ('HK'), ('JP'), ('US');
 INSERT INTO SVIATBM VALUES ('AIR'), ('SEA');
 INSERT INTO PTERMTM VALUES ('FOB'), ('CIF');

@@ -1,5 +1,6 @@
 -- Stand-in for the framework's own tables (stubs/): sign-in blocks, rights, settings, captions,
--- defaults, options and custom fields. ZZUSQL, which holds the screen's query, is in db/schema.sql.
+-- defaults, options, custom fields and the user and report buttons. ZZUSQL, which holds the
+-- screen's query, is in db/schema.sql.
 CREATE TABLE ZZLIVE (
     LIVE_BLOCK TEXT NOT NULL PRIMARY KEY,
     LOGON_ID TEXT,
@@ -30,3 +31,5 @@ CREATE TABLE ZZCDF (
     ORDINAL INTEGER,
     PRIMARY KEY (UID_CODE, CDF_CODE)
 );
+CREATE TABLE ZZBTNS (BTNS_CODE TEXT, BTN_CLASS_CODE TEXT, CAPTION TEXT, EVENT_ARGS TEXT, EVENT_STATUS TEXT, ORDINAL INTEGER,
+    PRIMARY KEY (BTNS_CODE, BTN_CLASS_CODE, EVENT_ARGS));

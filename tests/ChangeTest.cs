@@ -116,6 +116,17 @@ namespace Ixlelin.Tests
         }
 
         [Fact]
+        public void ADatabaseFailureIsShownAndSavesNothing()
+        {
+            Screen.Database(Screen.Rights + Screen.Suppliers("A001"));
+            string cEdit = Screen.Press(Screen.Page("ZZLiveBlock=T"), "Edit");
+            Screen.Execute("DROP TABLE BUYERTM");
+
+            Assert.Contains("UID02113A SystemError", Screen.Messages(Screen.Press(cEdit, "Save", "Txt_VENRTBM_VEN_NAME01=Renamed&Txt_VENRTBM_BUYER_CODE=AMY")));
+            Assert.Equal("Supplier A001", Screen.Scalar("SELECT VEN_NAME01 FROM VENRTBM"));
+        }
+
+        [Fact]
         public void EachMissingRightStopsItsJob()
         {
             Screen.Database(Screen.Rights + References + Screen.Suppliers("A001"));

@@ -33,10 +33,13 @@ namespace Ixlelin.Tests
         [Fact]
         public void AUserDefinedActionKeepsTheSupplier()
         {
-            Screen.Database(Screen.Rights + Screen.Suppliers("A001", "B002"));
+            Screen.Database(Screen.Rights + Screen.Suppliers("A001", "B002") + "INSERT INTO ZZBTNS VALUES ('UID02113A_FUNS', 'FUNS', 'Mark', 'MARK,X', 'UPDATE', 1),"
+                + " ('ADVANCE', 'PRINT', 'Print', 'PRINT,UID02113A', 'VIEW', 1), ('ADVANCE', 'FUNS', 'Other', 'OTHER,X', 'VIEW', 1);");
+            string cPage = Screen.Page("ZZLiveBlock=T&lnk_VENRTBM_VEN_CODE=B002");
+            Assert.Contains(">Print</button>", cPage);
+            Assert.DoesNotContain(">Other</button>", cPage);
 
-            string cPage = Screen.Press(Screen.Page("ZZLiveBlock=T&lnk_VENRTBM_VEN_CODE=B002"), "First",
-                "ZZEventArgs=PRINT,X&ZZEventStatus=UPDATE&Txt_VENRTBM_VEN_NAME01=Typed");
+            cPage = Screen.Press(cPage, "Mark", "Txt_VENRTBM_VEN_NAME01=Typed");
 
             Assert.Equal("B002", Screen.Value(cPage, "Txt_VENRTBM_VEN_CODE"));
             Assert.Equal("Typed", Screen.Value(cPage, "Txt_VENRTBM_VEN_NAME01"));
@@ -82,7 +85,7 @@ namespace Ixlelin.Tests
             Assert.Equal("Supplier V005", oEntity.Wxf.Rows[0]["VEN_NAME01"]);
 
             oArgs.Top = 50;
-            Assert.Equal(10, Model().Search(oArgs, new UID02113AE()).Wxf.Rows.Count);
+            Assert.Equal(16, Model().Search(oArgs, new UID02113AE()).Wxf.Rows.Count);
 
             Screen.Execute("DELETE FROM ZZRIGHT WHERE RIGHT_CODE = 'ACCESS'");
             oEntity = Model().Search(oArgs, new UID02113AE());

@@ -378,10 +378,8 @@ namespace Ixlelin.UserPanel
             Wxf _Wxf = new Wxf();
             _Wxf.XDeclareStart();
 
-            AttributeMapping objAttributeMapping;
-            foreach (AttributeMapping user in oZZQLite.AttributeMappings)
+            foreach (AttributeMapping objAttributeMapping in oZZQLite.AttributeMappings)
             {
-                objAttributeMapping = user;
                 _Wxf.XDeclare(objAttributeMapping);
             }
             _Wxf.XDeclareFinal();
@@ -396,9 +394,8 @@ namespace Ixlelin.UserPanel
 
                 int i = 0;
                 object item;
-                foreach (AttributeMapping user in oZZQLite.AttributeMappings)
+                foreach (AttributeMapping objAttributeMapping in oZZQLite.AttributeMappings)
                 {
-                    objAttributeMapping = user;
                     item = objQueryRows[i];
                     _Wxf[objAttributeMapping.Name] = item;
                     _ZZColumn.getDefault(objAttributeMapping.TableName, objAttributeMapping.ColumnName);
@@ -434,9 +431,6 @@ namespace Ixlelin.UserPanel
                 _Entity.Exceptions.Add(new LogisticException("UID02113A", "NotAccessRight", ""));
                 return _Entity;
             }
-
-            List<UID02113AE> rEntitys = new List<UID02113AE>();
-
 
             CriteriaRetrieve objRetrieveEntity = new CriteriaRetrieve(typeof(VENRTBMEntity));
             objRetrieveEntity.Top = objEventArgs.Top;

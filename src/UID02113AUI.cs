@@ -333,7 +333,6 @@ namespace Ixlelin.UserPanel
             _UID02113AV.OnInit(objHttpContext);
 
             base.DbName = _UID02113AV.DbName;
-            base.DbName = _UID02113AV.DbName;
             base.ZZEventArgs = _UID02113AV.ZZEventArgs;
             base.ZZVIEW_STATUS_CODE = _UID02113AV.ZZVIEW_STATUS_CODE;
 

@@ -836,9 +836,9 @@ namespace Ixlelin.UserPanel
                 // The control just added is always the last in the list, so each setting refers to
                 // Count - 1.
                 _ZZCDFElect[_ZZCDFElect.Count - 1].Name = "Txt_CDF_" + objVContexts.getValue("CDF_CODE");
-                _ZZCDFElect[_ZZCDFElect.Count - 1].Length = (int)objVContexts.getInteger("CDF_LENGTH");
+                _ZZCDFElect[_ZZCDFElect.Count - 1].Length = objVContexts.getInteger("CDF_LENGTH");
                 _ZZCDFElect[_ZZCDFElect.Count - 1].Height = 1;
-                _ZZCDFElect[_ZZCDFElect.Count - 1].Decimal_Point = (int)objVContexts.getInteger("DECIMAL_POINT");
+                _ZZCDFElect[_ZZCDFElect.Count - 1].Decimal_Point = objVContexts.getInteger("DECIMAL_POINT");
                 _ZZCDFElect[_ZZCDFElect.Count - 1].STATUS_CODE = objVContexts.getValue("STATUS_CODE");
                 // A field is compulsory exactly when its column is not nullable.
                 _ZZCDFElect[_ZZCDFElect.Count - 1].Compulsory = !objVContexts.getBoolean("COLUMN_NULLABLE");

@@ -495,21 +495,21 @@ namespace Ixlelin.UserPanel
                     Dot.StreamObject.ZZTrace.Debug(ZFILE_NAME,"...LOOKUP_DATA...[" + objEventArgs.Data["LOOKUP_DATA"]);
                     
                     string fieldName = objEventArgs.Data["LOOKUP_COLUMN_NAME"];
-                    string copyData = objEventArgs.Data["LOOKUP_DATA"];
+                    string lookupData = objEventArgs.Data["LOOKUP_DATA"];
                     
                     fieldName = fieldName + ";";
-                    string[] _fieldName = fieldName.Split(';');          
-                    for (int i = 0; i <= (_fieldName.Length - 1); i++)
+                    string[] fieldNames = fieldName.Split(';');          
+                    for (int i = 0; i <= (fieldNames.Length - 1); i++)
                     {
-                        string name = _fieldName[i];
+                        string name = fieldNames[i];
                         if (objEventArgs.Data.Count > 1)
                         {
                             Dot.StreamObject.Condition objConditions = objCondition.NewCondition();
-                            objConditions.Expression(name, copyData);
+                            objConditions.Expression(name, lookupData);
                         }
                         else
                         {
-                            objCondition.Expression(name, copyData);
+                            objCondition.Expression(name, lookupData);
                         }
                     }
                     
@@ -530,31 +530,31 @@ namespace Ixlelin.UserPanel
             }
 
             _DataPermission.AccessCondition(objCondition);
-            List<VENRTBMEntity> objRetrieveAccount = Trans.RetrieveEntitys<VENRTBMEntity>(objRetrieveEntity);
+            List<VENRTBMEntity> objRetrieveVendors = Trans.RetrieveEntitys<VENRTBMEntity>(objRetrieveEntity);
 
-            Dot.StreamObject.ZZTrace.Debug(ZFILE_NAME,"...123456...[" + objRetrieveAccount.Count);
+            Dot.StreamObject.ZZTrace.Debug(ZFILE_NAME,"...123456...[" + objRetrieveVendors.Count);
 
-            if (objRetrieveAccount.Count == 0 && objEventArgs.UDEF_CODE == "NEXT")
+            if (objRetrieveVendors.Count == 0 && objEventArgs.UDEF_CODE == "NEXT")
             {
                 _Entity.Exceptions.Add(new LogisticException("VEN_CODE", "DataEOF", "DataEOF"));
                 return _Entity;
             }
-            if (objRetrieveAccount.Count == 0 && objEventArgs.UDEF_CODE == "PREV")
+            if (objRetrieveVendors.Count == 0 && objEventArgs.UDEF_CODE == "PREV")
             {
                 _Entity.Exceptions.Add(new LogisticException("VEN_CODE", "DataBOF", "DataBOF"));
                 return _Entity;
             }
-            if (objRetrieveAccount.Count == 0 && (objEventArgs.UDEF_CODE == "FIRST" || objEventArgs.UDEF_CODE == "LAST"))
+            if (objRetrieveVendors.Count == 0 && (objEventArgs.UDEF_CODE == "FIRST" || objEventArgs.UDEF_CODE == "LAST"))
             {
                 _Entity.Exceptions.Add(new LogisticException("VEN_CODE", "DataBlank", "DataBlank"));
                 return _Entity;
             }
 
-            if (!(objRetrieveAccount.Count == 0 && objEventArgs.UDEF_CODE == "LOOKUP"))
+            if (!(objRetrieveVendors.Count == 0 && objEventArgs.UDEF_CODE == "LOOKUP"))
             {
-                if (!(objRetrieveAccount.Count == 0 && objEventArgs.UDEF_CODE == "ACTIVETAB"))
+                if (!(objRetrieveVendors.Count == 0 && objEventArgs.UDEF_CODE == "ACTIVETAB"))
                 {
-                    if (objRetrieveAccount.Count == 0)
+                    if (objRetrieveVendors.Count == 0)
                     {
                         if (objEventArgs.UDEF_CODE == "CANCEL")
                         {
@@ -564,7 +564,7 @@ namespace Ixlelin.UserPanel
                     else
                     {
 
-                        VENRTBMEntity objEntity = objRetrieveAccount[0];
+                        VENRTBMEntity objEntity = objRetrieveVendors[0];
                         Dot.StreamObject.ZZTrace.IXLELIN_DEBUG_LOG = true;
                         
                         _Entity.VEN_CODE = objEntity.VEN_CODE;
@@ -822,7 +822,7 @@ namespace Ixlelin.UserPanel
 
         #region "UserDefine"
 
-        public UID02113AE UserDefine(XEventArgs cMethod, UID02113AE _Entity)
+        public UID02113AE UserDefine(XEventArgs objEventArgs, UID02113AE _Entity)
         {
             return _Entity;
         }

@@ -1050,27 +1050,27 @@ namespace Ixlelin.UserPanel
 						// Keep this list in step with the _WebOption.Add calls in OnInit,
 						// otherwise an any-column search and a single-column search would cover
 						// different fields.
-						string sqlStm = "";
-							sqlStm += ";VENRTBM.VEN_CODE";
-							sqlStm += ";VENRTBM.ABBR_NAME";
-							sqlStm += ";VENRTBM.ALIAS_NAME";
-							sqlStm += ";VENRTBM.VEN_NAME01";
-							sqlStm += ";VENRTBM.VEN_ADR01";
-							sqlStm += ";VENRTBM.VEN_ADR02";
-							sqlStm += ";VENRTBM.VEN_ADR03";
-							sqlStm += ";VENRTBM.VEN_ADR04";
-							sqlStm += ";VENRTBM.VEN_CONTS";
-							sqlStm += ";VENRTBM.VEN_TEL";
-							sqlStm += ";VENRTBM.VEN_FAX";
-							sqlStm += ";VENRTBM.CTRY_CODE";
-							sqlStm += ";VENRTBM.VEN_VIA";
-							sqlStm += ";VENRTBM.VEN_PTERM";
-							sqlStm += ";VENRTBM.VEN_TERM";
-							sqlStm += ";VENRTBM.VEN_CCY";
-							sqlStm += ";VENRTBM.VENTP_CODE";
-							sqlStm += ";VENRTBM.BUYER_CODE";
-							sqlStm += ";VENRTBM.VEN_STATUS";
-							sqlStm += ";VENRTBM.VEN_RMKS";
+						string cColumn_Names = "";
+							cColumn_Names += ";VENRTBM.VEN_CODE";
+							cColumn_Names += ";VENRTBM.ABBR_NAME";
+							cColumn_Names += ";VENRTBM.ALIAS_NAME";
+							cColumn_Names += ";VENRTBM.VEN_NAME01";
+							cColumn_Names += ";VENRTBM.VEN_ADR01";
+							cColumn_Names += ";VENRTBM.VEN_ADR02";
+							cColumn_Names += ";VENRTBM.VEN_ADR03";
+							cColumn_Names += ";VENRTBM.VEN_ADR04";
+							cColumn_Names += ";VENRTBM.VEN_CONTS";
+							cColumn_Names += ";VENRTBM.VEN_TEL";
+							cColumn_Names += ";VENRTBM.VEN_FAX";
+							cColumn_Names += ";VENRTBM.CTRY_CODE";
+							cColumn_Names += ";VENRTBM.VEN_VIA";
+							cColumn_Names += ";VENRTBM.VEN_PTERM";
+							cColumn_Names += ";VENRTBM.VEN_TERM";
+							cColumn_Names += ";VENRTBM.VEN_CCY";
+							cColumn_Names += ";VENRTBM.VENTP_CODE";
+							cColumn_Names += ";VENRTBM.BUYER_CODE";
+							cColumn_Names += ";VENRTBM.VEN_STATUS";
+							cColumn_Names += ";VENRTBM.VEN_RMKS";
 
 
 						ZZTrace.Error(ZFILE_NAME, "lookup_xxxxxx" + _WebOption.Text);
@@ -1085,7 +1085,7 @@ namespace Ixlelin.UserPanel
 
 					    else if  (_WebOption.Text == "ZZLOOKUP_ANY_COLUMN")
 						    {
-							    _WebCellsPanel.AddXWhereClause("ZZLOOKUP_ANY_COLUMN", sqlStm, _WebLookup.Text);
+							    _WebCellsPanel.AddXWhereClause("ZZLOOKUP_ANY_COLUMN", cColumn_Names, _WebLookup.Text);
 						    }
 					    else
 						    {
